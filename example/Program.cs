@@ -17,7 +17,7 @@ public static class Program {
 		string line;
 		while(Application.loadedLevel == 0 && !Application.quitRequested && (line = Console.ReadLine()) != null) {
 			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-			float x = 0f, y = 0f;
+			float x, y;
 			if(words.Length != 2 || !float.TryParse(words[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
 				|| !float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y)) {
 				Console.WriteLine("A click is two numbers in screen pixels: x y");
