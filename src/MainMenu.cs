@@ -196,7 +196,7 @@ public class MainMenu : MonoBehaviour {
 		// Scale factors map the 1024x768 layout onto the real screen, so every Rect in this class
 		// is authored in 1024x768 units. On a 2048x1536 screen the scale is (2, 2) and a button at
 		// x=512 lands at x=1024; on 1280x720 it is (1.25, 0.9375), so buttons stretch unevenly.
-		Vector3 scale = new Vector3( (float) Screen.width / (float) nativeWidth , (float) Screen.height / (float) nativeHeight, 1f);
+		Vector3 scale = new Vector3( (float) Screen.width / nativeWidth , (float) Screen.height / nativeHeight, 1f);
 		// Everything drawn after this line in OnGUI goes through the scale matrix.
 		GUI.matrix = Matrix4x4.TRS ( new Vector3( 0f, 0f, 0f), Quaternion.identity, scale ); 
 		// The main menu buttons show only while no other screen flag is set. These flags are what
